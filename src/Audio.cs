@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class Audio : MonoBehaviour {
+
+	public AudioClip kill;
+
+
+
+	/// <summary>
+	/// Counts bombs that have left play, hits and landings both; GameManagerLaser stops firing at
+	/// 51.
+	/// </summary>
+	public static int laserOn;
+	// Use this for initialization
+	void Start () {
+		laserOn = 0; //iteracia na ukonzenie laser level
+
+	}
+
+	public void AudioBirdKiller(){
+	{
+			if (AudioControler.isMute == false)
+			{
+				GetComponent<AudioSource>().clip = kill;
+				GetComponent<AudioSource>().Play();
+					// Only incremented when sound is on, so while muted hits do not advance the
+					// count.
+					laserOn++;
+			}
+		}
+	}
+}
