@@ -23,10 +23,8 @@ public class Audio : MonoBehaviour {
 			{
 				GetComponent<AudioSource>().clip = kill;
 				GetComponent<AudioSource>().Play();
-					// Only incremented when sound is on, so while muted hits do not advance the
-					// count.
-					laserOn++;
 			}
+			laserOn++;
 		}
 	}
 }

@@ -18,16 +18,14 @@ public class NarazLaser : MonoBehaviour {
 		if (other.tag == "Bomb") {
 			// The tiny delay lets the rest of this handler run before the laser is removed.
 			Invoke("LaserDestroy", 0.000001f);
-						// totalKills is incremented twice per hit, so it rises by 2 for each bomb.
-						GameManagerWinScene.totalKills ++;
 		// Kinematic stops the bomb from falling while its explosion animation plays.
 		other.gameObject.GetComponent<Rigidbody2D>().isKinematic = true;
 		other.gameObject.GetComponent<Animator>().SetBool("isExplosion", true);
 						score += 10;
 						GameManagerWinScene.totalKills ++;
 
+			hornaLista.GetComponent<Audio>().AudioBirdKiller();
 			if (AudioControler.isMute == false) {
-				hornaLista.GetComponent<Audio>().AudioBirdKiller();
 				hornaLista.GetComponent<AudioSource> ().Play();
 			}
 		}

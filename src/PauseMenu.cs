@@ -65,7 +65,8 @@ public class PauseMenu : MonoBehaviour {
 						GetComponent<AudioSource>().clip = tap;
 						GetComponent<AudioSource>().Play();
 					}
-					// Leaving by Menu does not reset timeScale, so it stays 0 after loading.
+					// timeScale is reset before loading, or the menu would stand frozen.
+					Time.timeScale = 1f;
 					Application.LoadLevel("MenuScene");
 				}
 				break;
