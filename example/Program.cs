@@ -54,7 +54,7 @@ public static class Program {
 		}
 		output.AppendLine("scene " + Application.loadedLevelName);
 		foreach (GUIText text in Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<GUIText>())) {
-			output.AppendLine("  " + text.gameObject.name + ": " + text.text);
+			output.AppendLine("  " + text.gameObject.name + ": \"" + text.text + "\"");
 		}
 		output.AppendLine("  buttons: " + string.Join(", ", GUILayout.buttons));
 		if (words[0] == "show") {

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -16,6 +17,21 @@ public abstract class GameTest {
 
 	protected static string Run(string command) {
 		return Program.Run(command);
+	}
+
+	/// <summary>Runs frames until the condition holds; fails after a minute of game time.</summary>
+	protected static void Until(Func<bool> condition) {
+		for (int frame = 0; !condition(); frame++) {
+			Assert.True(frame < 3600, "waited a minute");
+			Engine.Frame();
+		}
+	}
+
+	/// <summary>Taps the oldest bomb on the screen once one is there.</summary>
+	protected static void TapBomb() {
+		while (Run("tap Bomb(Clone)").Contains("no Bomb(Clone) on screen")) {
+			Engine.Frame();
+		}
 	}
 
 	protected static bool Plays(string name) {

@@ -57,8 +57,8 @@ public class MenuTests : GameTest {
 		Vector3 moved = GameObject.Find("Mrak2").transform.position;
 		Assert.True(moved.x > x + 0.7f);
 		Run("press Pomoc");
-		Assert.Equal(moved.x, GameObject.Find("Mrak2").transform.position.x, 2);
-		Assert.Equal(moved.y, GameObject.Find("Mrak2").transform.position.y, 2);
+		Assert.Equal(moved.x, GameObject.Find("Mrak2").transform.position.x, 0.01);
+		Assert.Equal(moved.y, GameObject.Find("Mrak2").transform.position.y, 0.01);
 	}
 
 	[Fact]
@@ -66,5 +66,30 @@ public class MenuTests : GameTest {
 		Vector3 unmute = GameObject.Find("Unmute").transform.position;
 		Assert.Equal(8.89f - 1.2f, unmute.x, 2);
 		Assert.Equal(4f, unmute.y, 2);
+	}
+
+	private static string Play(string folder, string commands) {
+		ProcessStartInfo start = new ProcessStartInfo("dotnet", typeof(Program).Assembly.Location) {
+			WorkingDirectory = folder, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
+		};
+		using (Process game = Process.Start(start)) {
+			game.StandardInput.Write(commands);
+			game.StandardInput.Close();
+			game.BeginErrorReadLine();
+			string output = game.StandardOutput.ReadToEnd();
+			game.WaitForExit();
+			return output;
+		}
+	}
+
+	[Fact]
+	public void RecordsLastFromRunToRun() {
+		string folder = Directory.CreateTempSubdirectory().FullName;
+		File.WriteAllText(Path.Combine(folder, "playerprefs.txt"), "highscore=-200\n");
+		string round = "press Hra\nwait 12\ntap Bublina\nwait 25\n";
+		Assert.Contains("highscore: -100", Play(folder, round));
+		Assert.Contains("highscore=-100", File.ReadAllText(Path.Combine(folder, "playerprefs.txt")));
+		Assert.Contains("highscore: -100", Play(folder, round));
+		Directory.Delete(folder, true);
 	}
 }
