@@ -66,7 +66,7 @@ public static class Program {
 		return output.ToString();
 	}
 
-	private static bool OnScreen(GameObject o) {
+	public static bool OnScreen(GameObject o) {
 		Vector3 pixel = Camera.main.WorldToScreenPoint(o.transform.position);
 		return pixel.x >= 0 && pixel.x <= Screen.width && pixel.y >= 0 && pixel.y <= Screen.height;
 	}

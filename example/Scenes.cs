@@ -8,6 +8,8 @@ public static class Scenes {
 		Engine.scenes["HowToPlayScene"] = HowToPlayScene;
 		Engine.scenes["Film"] = Film;
 		Engine.scenes["Scene1"] = Scene1;
+		Engine.scenes["Hra2"] = Hra2;
+		Engine.scenes["WinScene"] = WinScene;
 	}
 
 	private static void MenuScene() {
@@ -133,6 +135,66 @@ public static class Scenes {
 		pauseMenu.Number5 = number[4];
 		pauseMenu.tap = Clip("tap");
 		Clouds();
+	}
+
+	private static void Hra2() {
+		Camera();
+		GameObject moob = Prefab("Moob");
+		moob.AddComponent<Moveing>();
+		moob.AddComponent<KillMob>();
+		moob.AddComponent<Collider>();
+		GameObject healer = Prefab("Healer");
+		healer.AddComponent<HealerMoving>();
+		healer.AddComponent<Collider>();
+
+		GameObject managerObject = Make("GameManager2hra", 0, 0, 0);
+		managerObject.AddComponent<AudioSource>();
+		GameManager2hra manager = managerObject.AddComponent<GameManager2hra>();
+		manager.moob = moob;
+		manager.healer = healer;
+		manager.pauseButton = Button("Pause", -8, 4, -5, null);
+		manager.pauseButton.AddComponent<SetPosition>();
+		manager.pauseMenu = Panel("PauseMenu");
+		Button("Menu", -3, -2, -8, manager.pauseMenu);
+		Button("Play", 0, -2, -8, manager.pauseMenu);
+		Button("Replay", 3, -2, -8, manager.pauseMenu);
+		manager.gameOver = Panel("GameOver");
+		Button("Replay", -2, -2, -8, manager.gameOver);
+		Button("Menu", 2, -2, -8, manager.gameOver);
+		manager.highScoreText = Text("HighScore", manager.gameOver);
+		manager.srdceAudio = Make("Srdce", -8, 4.2f, -3.3f);
+		manager.srdceAudio.AddComponent<AudioSource>();
+		GameObject[] number = Numbers();
+		manager.number1 = number[0];
+		manager.number2 = number[1];
+		manager.number3 = number[2];
+		manager.number4 = number[3];
+		manager.number5 = number[4];
+		manager.unMute = Button("unmute", 7.7f, 4.2f, -5, null);
+		manager.mute = Button("mute", 7.7f, 4.2f, -5, null);
+		manager.mute.SetActive(false);
+		manager.scoreText = Text("Score", null);
+		manager.bublina = Button("Bublina", 0, -7, -5, null);
+		manager.tap = Clip("tap");
+		manager.pozadieAudio = Clip("pozadie");
+	}
+
+	private static void WinScene() {
+		Camera();
+		GameManagerWinScene summary = Make("GameManagerWinScene", 0, 0, 0).AddComponent<GameManagerWinScene>();
+		summary.lasersUsedNowText = Text("LasersUsedNow", null);
+		summary.lasersUsedBestText = Text("LasersUsedBest", null);
+		summary.scoreFirstGameNowText = Text("ScoreFirstGameNow", null);
+		summary.scoreFirstGameBestText = Text("ScoreFirstGameBest", null);
+		summary.scoreSecondGameNowText = Text("ScoreSecondGameNow", null);
+		summary.scoreSecondGameBestText = Text("ScoreSecondGameBest", null);
+		summary.healthNowText = Text("HealthNow", null);
+		summary.healthBestText = Text("HealthBest", null);
+		summary.totalKillsNowText = Text("TotalKillsNow", null);
+		summary.totalKillsBestText = Text("TotalKillsBest", null);
+		summary.totalScoreNowText = Text("TotalScoreNow", null);
+		summary.totalScoreBestText = Text("TotalScoreBest", null);
+		Button("Menu", 7, -4, -5, null).AddComponent<SetPositionMenuWinScene>();
 	}
 
 	private static void Clouds() {

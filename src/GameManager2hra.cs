@@ -59,9 +59,10 @@ public class GameManager2hra : MonoBehaviour {
 			unMute.SetActive(false);
 		}
 		// The statics keep their values across scene loads, so they are cleared here and a replay
-		// does not start from the last totals.
+		// does not start from the last totals or lives.
 		killsMobs = 0;
 		score2Hra = 0;
+		Moveing.health = 5;
 	}
 	 
 	
@@ -139,8 +140,7 @@ public class GameManager2hra : MonoBehaviour {
     
 	//counter života
 	void HealthCounter(){//premenna typu int, health, farebný začínajúc od 5-tky
-		// A health of 0 matches no case and leaves the last digit showing; only a value below zero
-		// counts as game over.
+		// A health of 0 or less matches no case; it hides every digit and ends the game below.
 		switch (Moveing.health){ //výber SET ACTIVE
 		case 5: //jednotlivé farebne hodnoty vypínajú a spúštajú stav door_clasik
 			number5.SetActive(true);
@@ -179,7 +179,7 @@ public class GameManager2hra : MonoBehaviour {
 			break;
 		}
 		//ak je maximálna hodnota života vtedy sa skryjú všetky farby a spustí sa GameOver, pauzne sa hra, spustí sa funkcia Score2Hra()
-		if (Moveing.health < 0) {
+		if (Moveing.health <= 0) {
 			number1.SetActive(false);
 			number2.SetActive(false);
 			number3.SetActive(false);
@@ -217,6 +217,9 @@ public class GameManager2hra : MonoBehaviour {
 					
 					break;
 				case "Menu":
+					// Lives are set back as in Replay, or HealthCounter would stop time again
+					// before the menu loads.
+					Moveing.health = 5;
 					Time.timeScale = 1;
 					PauseMenu.isPause = false;
 					pauseMenu.SetActive(false);

@@ -126,6 +126,7 @@ public class Scene1Tests : GameTest {
 		Until(() => GameObject.Find("Bublina").transform.position.y <= 1.5f);
 		Run("tap Bublina");
 		Assert.Equal(-1020, PlayerPrefs.GetInt("highscore", 0));
+		Assert.Equal("Hra2", Application.loadedLevelName);
 	}
 
 	[Fact]
