@@ -65,13 +65,8 @@ public static class Scenes {
 		Button("Background", 0, 0, 5, null).GetComponent<Collider>().size = new Vector3(18, 10, 1);
 		GameObject pause = Button("Pause", -8, 4, -5, null);
 		pause.AddComponent<SetPosition>();
-		GameObject menuPozadie = Panel("MenuPozadie");
-		Button("Menu", -3, -2, -8, menuPozadie);
-		Button("Play", 0, -2, -8, menuPozadie);
-		Button("Replay", 3, -2, -8, menuPozadie);
-		GameObject gameOver = Panel("GameOver");
-		Button("Replay", -2, -2, -8, gameOver);
-		Button("Menu", 2, -2, -8, gameOver);
+		GameObject menuPozadie = PausePanel("MenuPozadie");
+		GameObject gameOver = GameOverPanel();
 		GameObject srdce = Make("Srdce", -8, 4.2f, -3.3f);
 		GameObject[] number = Numbers();
 		GameObject unmute = Button("unmute", 7.7f, 4.2f, -5, null);
@@ -154,13 +149,8 @@ public static class Scenes {
 		manager.healer = healer;
 		manager.pauseButton = Button("Pause", -8, 4, -5, null);
 		manager.pauseButton.AddComponent<SetPosition>();
-		manager.pauseMenu = Panel("PauseMenu");
-		Button("Menu", -3, -2, -8, manager.pauseMenu);
-		Button("Play", 0, -2, -8, manager.pauseMenu);
-		Button("Replay", 3, -2, -8, manager.pauseMenu);
-		manager.gameOver = Panel("GameOver");
-		Button("Replay", -2, -2, -8, manager.gameOver);
-		Button("Menu", 2, -2, -8, manager.gameOver);
+		manager.pauseMenu = PausePanel("PauseMenu");
+		manager.gameOver = GameOverPanel();
 		manager.highScoreText = Text("HighScore", manager.gameOver);
 		manager.srdceAudio = Make("Srdce", -8, 4.2f, -3.3f);
 		manager.srdceAudio.AddComponent<AudioSource>();
@@ -222,6 +212,21 @@ public static class Scenes {
 		GameObject o = Make(name, 0, 0, -7);
 		o.SetActive(false);
 		return o;
+	}
+
+	private static GameObject PausePanel(string name) {
+		GameObject panel = Panel(name);
+		Button("Menu", -3, -2, -8, panel);
+		Button("Play", 0, -2, -8, panel);
+		Button("Replay", 3, -2, -8, panel);
+		return panel;
+	}
+
+	private static GameObject GameOverPanel() {
+		GameObject panel = Panel("GameOver");
+		Button("Replay", -2, -2, -8, panel);
+		Button("Menu", 2, -2, -8, panel);
+		return panel;
 	}
 
 	private static GUIText Text(string name, GameObject panel) {
