@@ -101,7 +101,7 @@ namespace UnityEngine {
 			return components.OfType<T>().FirstOrDefault();
 		}
 
-		public void SendMessage(string methodName, object value) {
+		internal void SendMessage(string methodName, object value) {
 			foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToList()) {
 				behaviour.Send(methodName, value);
 			}
