@@ -28,6 +28,8 @@ public static class Program {
 		case "show":
 			break;
 		case "tap":
+			// One frame is drawn before the player taps what it shows.
+			Engine.Frame();
 			GameObject target = Engine.objects.FirstOrDefault(o => o.name == argument && o.activeInHierarchy && OnScreen(o));
 			if (target == null) {
 				output.AppendLine("no " + argument + " on screen");

@@ -33,13 +33,15 @@ public class MenuTests : GameTest {
 		Assert.True(AudioControler.isMute);
 		Assert.False(Plays("Background"));
 		Assert.Null(GameObject.Find("Unmute"));
+		Run("tap Mute");
+		Assert.True(Plays("Background"));
+		Assert.Null(GameObject.Find("Mute"));
+		Run("tap Unmute");
 		Run("press Pomoc");
 		Assert.False(Plays("Main Camera"));
 		Run("press Back");
 		Assert.False(Plays("Background"));
-		Run("tap Mute");
-		Assert.True(Plays("Background"));
-		Assert.NotNull(GameObject.Find("Unmute"));
+		Assert.NotNull(GameObject.Find("Mute"));
 	}
 
 	[Fact]
