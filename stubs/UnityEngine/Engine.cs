@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace UnityEngine {
 	public static class Engine {
-		public const float frameTime = 1f / 60;
+		internal const float frameTime = 1f / 60;
 		/// <summary>Builds each scene, by the name that LoadLevel is given.</summary>
 		public static Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		/// <summary>The loaded scene's objects, oldest first.</summary>
