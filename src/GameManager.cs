@@ -26,15 +26,14 @@ public class GameManager : MonoBehaviour {
 	// Update is called once per frame
 
 	void Update () {
-		// Exactly 51 bombs spawned ends spawning; an extra overlapping schedule could push the
-		// count past 51 before this frame sees it, so spawning would never stop.
-		if(bombDrop == 51){
+		// 51 bombs spawned ends spawning; overlapping schedules can push the count past 51
+		// before this frame sees it, so any count from 51 up stops them.
+		if(bombDrop >= 51){
 			CancelInvoke("CreateBombs");
 			if (this.bublina.transform.position.y >1.5f)
 			{
-				// Moves the bubble down 0.025 per frame until its y reaches 1.5, so its speed
-				// depends on frame rate.
-				bublina.transform.Translate(Time.deltaTime*0f, -0.025f, 0);
+				// Moves the bubble down 1.5 units per second until its y reaches 1.5.
+				bublina.transform.Translate(Time.deltaTime*0f, Time.deltaTime*-1.5f, 0);
 			}
 		}
 

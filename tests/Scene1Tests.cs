@@ -44,6 +44,20 @@ public class Scene1Tests : GameTest {
 	}
 
 	[Fact]
+	public void AHitchThatSpawnsPastTheLastBombStillEndsTheRain() {
+		Naraz.health = 1000;
+		Until(() => GameManager.bombDrop == 50);
+		Time.timeScale = 60;
+		Engine.Frame();
+		Time.timeScale = 1;
+		Assert.True(GameManager.bombDrop > 51);
+		int dropped = GameManager.bombDrop;
+		Run("wait 10");
+		Assert.Equal(dropped, GameManager.bombDrop);
+		Assert.True(GameObject.Find("Bublina").transform.position.y <= 1.5f);
+	}
+
+	[Fact]
 	public void ALaserUnderTheTapExplodesTheBombItMeets() {
 		GameManagerWinScene.totalKills = 0;
 		GameManagerWinScene.lasersUsed = 0;
