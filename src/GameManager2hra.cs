@@ -79,9 +79,8 @@ public class GameManager2hra : MonoBehaviour {
 		if (killsMobs > 36) {
 			//funckicia, obraz bubliny stúpa na vyšku
 			if (bublina.transform.position.y < -3.5) {
-				// The step is fixed per frame rather than scaled by deltaTime, so the rise speed
-				// depends on frame rate; the x term is always zero.
-				bublina.transform.Translate(Time.deltaTime * 0, +0.02f, 0);
+				// The bubble rises 1.2 units per second; the x term is always zero.
+				bublina.transform.Translate(Time.deltaTime * 0, Time.deltaTime * 1.2f, 0);
 			}
 		}
 	}

@@ -60,8 +60,8 @@ public class UfoFly : MonoBehaviour {
 		Vector3 schoolScale1 = school.transform.position;
 		if (schoolScale1.y > -3.25) {
 			if (bublina.transform.position.y > 1.5) {
-				// The bubble moves a fixed 0.03 per frame, so its speed depends on frame rate.
-				bublina.transform.Translate (0, -0.03f, 0);
+				// The bubble comes down 1.8 units per second until it reaches 1.5.
+				bublina.transform.Translate (0, Time.deltaTime * -1.8f, 0);
 			}
 			stopUfo = true;
 		}
