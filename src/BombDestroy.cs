@@ -12,11 +12,11 @@ public class BombDestroy : MonoBehaviour {
 			// The changed tag marks the bomb as hit during the 0.5 s before it is removed.
 			gameObject.tag = "Destroyed";
 			Debug.Log(gameObject.tag);
-			Invoke("BobmDestroyThis", 0.5f);
+			Invoke("BombDestroyThis", 0.5f);
 		}
 	}
 	
-	void BobmDestroyThis () {
+	void BombDestroyThis () {
 		Destroy(gameObject);
 	}
 
