@@ -9,10 +9,10 @@ public class SetPositionMenu : MonoBehaviour {
 	
 	
 	void Start () {
-		// The top-right corner despite the variable name, moved 1.2 units left and 1 down.
-		Ray topLeftCorner = Camera.main.ScreenPointToRay(new Vector3(Screen.width, Screen.height,0));
-		pos_x = topLeftCorner.origin.x - 1.2f;
-		pos_y = topLeftCorner.origin.y - 1;
+		// The top-right corner, moved 1.2 units left and 1 down.
+		Ray topRightCorner = Camera.main.ScreenPointToRay(new Vector3(Screen.width, Screen.height,0));
+		pos_x = topRightCorner.origin.x - 1.2f;
+		pos_y = topRightCorner.origin.y - 1;
 		transform.position = new Vector3(pos_x, pos_y ,transform.position.z);
 		
 	}

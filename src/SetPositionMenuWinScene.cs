@@ -9,9 +9,9 @@ public class SetPositionMenuWinScene : MonoBehaviour {
 	void Start () {
 
 		// The bottom-right corner, moved 1.2 units left and 1 up.
-		Ray topLeftCorner = Camera.main.ScreenPointToRay(new Vector3(Screen.width, 0,0));
-		pos_x = topLeftCorner.origin.x - 1.2f;
-		pos_y = topLeftCorner.origin.y + 1f;
+		Ray bottomRightCorner = Camera.main.ScreenPointToRay(new Vector3(Screen.width, 0,0));
+		pos_x = bottomRightCorner.origin.x - 1.2f;
+		pos_y = bottomRightCorner.origin.y + 1f;
 		transform.position = new Vector3(pos_x, pos_y ,transform.position.z);
 	}
 
