@@ -200,11 +200,9 @@ public class GameManager2hra : MonoBehaviour {
 			//excute along the raycast and store in struct hit
 			Ray touchFirstClick = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(touchFirstClick, out hit)) {
-				string gameObject;
-				gameObject = hit.collider.gameObject.name;
 				
 				//Všetky tlačidlá v pauznom menu
-				switch (gameObject) {
+				switch (hit.collider.gameObject.name) {
 				case "Pause":
 					Time.timeScale = 0;
 					PauseMenu.isPause = true;

@@ -85,9 +85,7 @@ public class GameManagerWinScene : MonoBehaviour {
 			RaycastHit hit;
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out hit)) {
-				string name;
-				name = hit.collider.gameObject.name;
-				switch(name){
+				switch(hit.collider.gameObject.name){
 				case "Menu":
 					// The statics are cleared after LoadLevel is requested; that works because the
 					// scene only changes at the end of the frame.

@@ -76,9 +76,7 @@ public class UfoFly : MonoBehaviour {
 			//excute along the raycast and store in struct hit
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			if (Physics.Raycast (ray, out hit)) {
-				string parent1;
-				parent1 = hit.collider.gameObject.name;
-				switch (parent1) {
+				switch (hit.collider.gameObject.name) {
 				//ak je odkliknuté, nieee bublina nastavý sa LoadLevel na scénu Sene1
 				case "Bublina":
 					Application.LoadLevel ("Scene1");
