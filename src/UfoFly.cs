@@ -19,9 +19,8 @@ public class UfoFly : MonoBehaviour {
 	}
 	void Update () {
 		BublinaClick ();
-		Vector3 size = transform.position;
 		//ak je velkost (pozícia) ufota na x nizšie ako 0, ufo sa premiestí 
-		if (size.x < 0) {
+		if (transform.position.x < 0) {
 			transform.Translate (Time.deltaTime * 3, 0, 0);
 		} else if (!isRay) {//inak sa zmení isRay na aktívny a SET ACTIVE ufoRay na TRUE a lucScale na true
 			isRay = true;
@@ -30,35 +29,30 @@ public class UfoFly : MonoBehaviour {
 		}
 		//ak lukScale je pravdivé
 		if (lucScale) {
-			Vector3 ufoScale = ufoRay.transform.localScale;//size ufoRay scale
 			//ak sa ufoScale.y je menšia ako 1.9 sa k ufo scale pripočítava scale na vyšku
-			if (ufoScale.y < 1.9) {
+			if (ufoRay.transform.localScale.y < 1.9) {
 				// The ray grows 0.6 units per second until it reaches 1.9.
 				ufoRay.transform.localScale += new Vector3 (0, Time.deltaTime * 0.6f, 0);
 			}
 			//ak nieje stopUfo iba pravda
 			if (!stopUfo) {
 				//a ufoScale ufo scale.y je väčšia ako 1.53, keď je ufo väčšia ako 1.53 na osi Y tak sa zmení ufo a premiestí na obraze, na skole školu dole
-				Vector3 ufoScale1 = ufoRay.transform.localScale;
 				// The ufo starts rising once the ray passes 1.53 and stops when the school clears
 				// -3.25.
-				if (ufoScale1.y > 1.53) {
+				if (ufoRay.transform.localScale.y > 1.53) {
 					transform.Translate (0, Time.deltaTime * 1.2f, 0);
 				}
 			}
 			
 		}
 		//ak je škola nižšie ako -3.25 a lúč je väčší ako 1.9, škola stúpa
-		Vector3 schoolScale = school.transform.position;
-		if (schoolScale.y < -3.25) {
-			Vector3 ufoscale = ufoRay.transform.localScale;
-			if (ufoscale.y > 1.9) {
+		if (school.transform.position.y < -3.25) {
+			if (ufoRay.transform.localScale.y > 1.9) {
 				school.transform.Translate (0, Time.deltaTime * 1.2f, 0);
 			}
 		}
 		//schoolScale je velkosť na y, stopUfo je pravda ak je pravda premiestňuje sa
-		Vector3 schoolScale1 = school.transform.position;
-		if (schoolScale1.y > -3.25) {
+		if (school.transform.position.y > -3.25) {
 			if (bublina.transform.position.y > 1.5) {
 				// The bubble comes down 1.8 units per second until it reaches 1.5.
 				bublina.transform.Translate (0, Time.deltaTime * -1.8f, 0);
