@@ -18,13 +18,11 @@ public class Audio : MonoBehaviour {
 	}
 
 	public void AudioBirdKiller(){
-	{
-			if (AudioControler.isMute == false)
-			{
-				GetComponent<AudioSource>().clip = kill;
-				GetComponent<AudioSource>().Play();
-			}
-			laserOn++;
+		if (AudioControler.isMute == false)
+		{
+			GetComponent<AudioSource>().clip = kill;
+			GetComponent<AudioSource>().Play();
 		}
+		laserOn++;
 	}
 }
