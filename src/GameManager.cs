@@ -33,7 +33,7 @@ public class GameManager : MonoBehaviour {
 			if (this.bublina.transform.position.y >1.5f)
 			{
 				// Moves the bubble down 1.5 units per second until its y reaches 1.5.
-				bublina.transform.Translate(Time.deltaTime*0f, Time.deltaTime*-1.5f, 0);
+				bublina.transform.Translate(0, Time.deltaTime*-1.5f, 0);
 			}
 		}
 

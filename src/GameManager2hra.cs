@@ -79,8 +79,8 @@ public class GameManager2hra : MonoBehaviour {
 		if (killsMobs > 36) {
 			//funckicia, obraz bubliny stúpa na vyšku
 			if (bublina.transform.position.y < -3.5) {
-				// The bubble rises 1.2 units per second; the x term is always zero.
-				bublina.transform.Translate(Time.deltaTime * 0, Time.deltaTime * 1.2f, 0);
+				// The bubble rises 1.2 units per second.
+				bublina.transform.Translate(0, Time.deltaTime * 1.2f, 0);
 			}
 		}
 	}
